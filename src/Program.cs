@@ -19,6 +19,17 @@ namespace estimer
         public static int TrialWhatday = -1;        //体験版の経過
 
         /// <summary>
+        /// RegisterState の値。ほかに 2:試用期間終了 3:レジストリ破損 5:１日延長直後
+        /// </summary>
+        public enum RegStateNumber
+        {
+            Tial = 0,
+            Reged = 1,
+            TrialPiriodExtended = 4,
+            TrialOnedayErr = 6
+        }
+
+        /// <summary>
         /// アプリケーションのメイン エントリ ポイントです。
         /// </summary>
         [System.STAThreadAttribute()]
