@@ -49,29 +49,27 @@ namespace estimer
         /// </summary>
         public void PushStatStopButton()
         {
-            if (pAlarmWindow != null || CountTimer.Enabled)
+            if (pAlarmWindow == null && !CountTimer.Enabled)
             {
-                if (pAlarmWindow != null)
-                {
-                    pAlarmWindow.Close();
-                    pAlarmWindow = null;
-                }
-                else
-                {
-                    CountTimer.Stop();
-                    pPwrCtrl.CancelTimer();
-                }
-                ClassWin32SetThExe.SetThreadExecuteState();
-            }
-            else
-            {
-                //設定時間でウェイクタイマーをセットし、スリープさせない
+                //停止中：設定時間でウェイクタイマーをセットし、スリープさせずにカウントダウン開始
                 pPwrCtrl.SetTimer(RemainSec, 0);
                 ClassWin32SetThExe.SetThreadExecuteStateSys();
                 CountTimer.Start();
                 StartStopButton.Text = StopTxt[Program.SetteiInfo.LanguageKind];
                 return;
             }
+
+            if (pAlarmWindow != null)
+            {
+                pAlarmWindow.Close();
+                pAlarmWindow = null;
+            }
+            else
+            {
+                CountTimer.Stop();
+                pPwrCtrl.CancelTimer();
+            }
+            ClassWin32SetThExe.SetThreadExecuteState();
             RemainSec = Program.SetteiInfo.SettingTimeM * 60 + Program.SetteiInfo.SettingTimeS;
             ShowTime();
             StartStopButton.Text = StartTxt[Program.SetteiInfo.LanguageKind];
