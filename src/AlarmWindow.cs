@@ -569,9 +569,12 @@ namespace estimer
                 AlarmFlashFlg = false;
             }
             
-            // Only the alarm panel rectangle is invalidated, so only drawing inside it changes on
-            // each tick. Update paints it immediately instead of waiting for the message queue.
+            // The alarm panel and the digit cells, which reach past the panel's top and right
+            // edges, are invalidated so every change on a tick is redrawn. Update paints them
+            // immediately instead of waiting for the message queue.
             Invalidate(RctVisualAlarm);
+            Invalidate(RctDigitArea);
+            Invalidate(RctCln);
             Update();
 
             AlarmOnNum++;
