@@ -192,12 +192,12 @@ namespace estimer
         private void CulcDigitCharSize(string fontname, int width, int height)
         {
             int charmode;
-            int charba;
+            int charMin1;
             int charhe; // 文字の上下の位置
             int charcl; // 文字のコロンの上下の位置
             int charwm;
             int charws;
-            int charc;
+            int charMin2;
 
             int dlmt = 0;
 
@@ -208,15 +208,15 @@ namespace estimer
             charmode = height * 35 / 100;
             // The colon column is 66% as wide as a digit column.
             charws = charwm * 66 / 100;
-            charba = width * 122 /1000;
+            charMin1 = width * 122 /1000;
 
             // The columns run left to right, each starting where the previous one ends, with a gap
             // of dlmt. At 400x250 the starts are 48, 100, 152, 186 and 238, and the digit area is
             // 242 wide.
-            charc = charba + charwm + dlmt;
-            int charMin2 = charc + charwm + dlmt;
-            int charCln = charMin2 + charws + dlmt;
-            int charSec1 = charCln + charwm + dlmt;
+            charMin2 = charMin1 + charwm + dlmt;
+            int charCln = charMin2 + charwm + dlmt;
+            int charSec1 = charCln + charws + dlmt;
+            int charSec2 = charSec1 + charwm + dlmt;
 
             // Fonts without a case below keep charmode as the font height and use the default
             // tops.
@@ -242,12 +242,12 @@ namespace estimer
                     break;
             }
 
-            RctMin1 = new Rectangle(charba, charhe, charwm, charmode);
-            RctMin2 = new Rectangle(charc, charhe, charwm, charmode);
-            RctCln = new Rectangle(charMin2, charcl, charws, charmode);
-            RctSec1 = new Rectangle(charCln, charhe, charwm, charmode);
-            RctSec2 = new Rectangle(charSec1, charhe, charwm, charmode);
-            RctDigitArea = new Rectangle(charba, charhe, (charSec1 + charwm - charba), charmode);
+            RctMin1 = new Rectangle(charMin1, charhe, charwm, charmode);
+            RctMin2 = new Rectangle(charMin2, charhe, charwm, charmode);
+            RctCln = new Rectangle(charCln, charcl, charws, charmode);
+            RctSec1 = new Rectangle(charSec1, charhe, charwm, charmode);
+            RctSec2 = new Rectangle(charSec2, charhe, charwm, charmode);
+            RctDigitArea = new Rectangle(charMin1, charhe, (charSec2 + charwm - charMin1), charmode);
         }
 
         private void SetBgImage(int BgImageNo)
