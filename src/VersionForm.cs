@@ -20,8 +20,8 @@ namespace estimer
             // Windows フォーム デザイナ サポートに必要です。
             //
             InitializeComponent();
-            // All trial states share one text with remaining days as 20 - TrialWhatday. For
-            // example, day 15 shows 5 days, and days above 20 give a negative count.
+            // All trial states share one text with remaining days as TrialPeriod - TrialWhatday.
+            // For example, day 15 shows 5 days, and days above 20 give a negative count.
             switch (Program.RegisterState)
             {
                 case (int)Program.RegStateNumber.Tial:
@@ -31,11 +31,11 @@ namespace estimer
                     licenselabel.Location = new System.Drawing.Point(licenselabel.Location.X - 70,licenselabel.Location.Y);
                     if (Program.SetteiInfo.LanguageKind == 0)
                     {
-                        licenselabel.Text = licenselabelTryTxt[Program.SetteiInfo.LanguageKind] + string.Format("(残り{0}日)", 20 - Program.TrialWhatday);
+                        licenselabel.Text = licenselabelTryTxt[Program.SetteiInfo.LanguageKind] + string.Format("(残り{0}日)", Program.TrialPeriod - Program.TrialWhatday);
                     }
                     else
                     {
-                        licenselabel.Text = licenselabelTryTxt[Program.SetteiInfo.LanguageKind] + string.Format("({0}days remaining)", 20 - Program.TrialWhatday);
+                        licenselabel.Text = licenselabelTryTxt[Program.SetteiInfo.LanguageKind] + string.Format("({0}days remaining)", Program.TrialPeriod - Program.TrialWhatday);
                     }
                     break;
                 case (int)Program.RegStateNumber.Reged:
