@@ -3,7 +3,7 @@ namespace estimer;
 using System;
 using System.Runtime.InteropServices;
 
-// Classe responsable de la communication avec l'API C pour la récupération et la déclenchement du timer du Timer d'attente
+// Calls into estntv.dll to create, set, cancel and close the wait timer
 [System.Security.Permissions.SecurityPermission(System.Security.Permissions.SecurityAction.LinkDemand, Flags = System.Security.Permissions.SecurityPermissionFlag.UnmanagedCode)]
 class ClassWin32PwrTimer
 {

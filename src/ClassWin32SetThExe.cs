@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 
 namespace estimer;
 
-// Classe responsable de la communication avec l'API C pour empêcher la mise en veille de la machine
+// Calls into estntv.dll to keep the system or display awake, and to let it sleep again
 class ClassWin32SetThExe
 {
     /// <summary>

@@ -6,13 +6,13 @@ namespace estimer
     public class PwrCtrl
     {
         /// <summary>
-        /// Incremented by code outside this class; this class only zeroes it at construction.
+        /// Nothing in this program increments it; this class only zeroes it at construction.
         /// </summary>
         public int exCounter;           //予約済みシャットダウンで「なにもしない」カウンタ
 
         private ulong memSetTime;       // CancelTimerに渡す必要がある保管用の値
         private bool timerSetFlg;       // 時間セットしたらtrue、コンストラクタではfalse、CancelTimerでfalse
-        private IntPtr hTimer = (IntPtr)0;            // 保管用ハンドル 初期値NULL
+        private IntPtr hTimer = IntPtr.Zero;            // 保管用ハンドル 初期値NULL
 
         public PwrCtrl()
         {
