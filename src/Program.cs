@@ -147,10 +147,7 @@ namespace estimer
             }
 
 
-            Form1 Form1_c;
-            Form1_c = new Form1();
-
-            Application.Run(Form1_c);
+            Application.Run(new Form1());
             // Reached only after the main window closes; the mutex stays held for the whole run so
             // later starts see createdNew as false.
             mutex.ReleaseMutex();
